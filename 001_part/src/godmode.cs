@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class godmode
+	: MonoBehaviour
+{
+	public GameObject obj;
+	/// <summary>
+	/// OnMouseDown fires for the click on this collider. Money is added only if the right button
+	/// went down in that same frame.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		if (Input.GetMouseButtonDown(1))
+			((objects) obj.gameObject.GetComponent(typeof(objects))).money = ((objects) obj.gameObject.GetComponent(typeof(objects))).money + 10000;
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
