@@ -19,6 +19,7 @@ public string string1;
 	PlayerPrefs.DeleteKey("ssun");
 	PlayerPrefs.DeleteKey("swater");
 	PlayerPrefs.DeleteKey("sclrb");
+	PlayerPrefs.DeleteKey("sclrw");
 	PlayerPrefs.DeleteKey("scontamination");
 	// Uses the same 11 to 169 range and "st" prefix as save1.
 	for(int w=11;w<170;w++){

@@ -20,6 +20,7 @@ public string string1;
 	PlayerPrefs.DeleteKey("ssun3");
 	PlayerPrefs.DeleteKey("swater3");
 	PlayerPrefs.DeleteKey("sclrb3");
+	PlayerPrefs.DeleteKey("sclrw3");
 	PlayerPrefs.DeleteKey("scontamination3");
 		// Uses the same 11 to 169 range and "stri" prefix as save3.
 		for(int w=11;w<170;w++){

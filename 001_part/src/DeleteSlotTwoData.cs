@@ -19,6 +19,7 @@ public string string1;
 	PlayerPrefs.DeleteKey("ssun2");
 	PlayerPrefs.DeleteKey("swater2");
 	PlayerPrefs.DeleteKey("sclrb2");
+	PlayerPrefs.DeleteKey("sclrw2");
 	PlayerPrefs.DeleteKey("scontamination2");
 	// Uses the same 11 to 169 range and "str" prefix as save2.
 	for(int w=11;w<170;w++){

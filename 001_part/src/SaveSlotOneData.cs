@@ -21,6 +21,7 @@ public void save1 () {
 	PlayerPrefs.SetInt("ssun",PlayerPrefs.GetInt("sun"));
 	PlayerPrefs.SetInt("swater",PlayerPrefs.GetInt("water"));
 	PlayerPrefs.SetInt("sclrb",PlayerPrefs.GetInt("clrb"));
+	PlayerPrefs.SetInt("sclrw",PlayerPrefs.GetInt("clrw"));
 	PlayerPrefs.SetFloat("scontamination",PlayerPrefs.GetFloat("contamination"));
 	// Copies string11 to string169 into st11 to st169; st11 is what load1 checks for the value 7.
 	for(int w=11;w<170;w++){

@@ -21,6 +21,7 @@ public void save3 () {
 	PlayerPrefs.SetInt("ssun3",PlayerPrefs.GetInt("sun"));
 	PlayerPrefs.SetInt("swater3",PlayerPrefs.GetInt("water"));
 	PlayerPrefs.SetInt("sclrb3",PlayerPrefs.GetInt("clrb"));
+	PlayerPrefs.SetInt("sclrw3",PlayerPrefs.GetInt("clrw"));
 	PlayerPrefs.SetFloat("scontamination3",PlayerPrefs.GetFloat("contamination"));
 	// Copies string11 to string169 into stri11 to stri169; load3 checks stri11.
 	for(int w=11;w<170;w++){

@@ -21,6 +21,7 @@ public void save2 () {
 	PlayerPrefs.SetInt("ssun2",PlayerPrefs.GetInt("sun"));
 	PlayerPrefs.SetInt("swater2",PlayerPrefs.GetInt("water"));
 	PlayerPrefs.SetInt("sclrb2",PlayerPrefs.GetInt("clrb"));
+	PlayerPrefs.SetInt("sclrw2",PlayerPrefs.GetInt("clrw"));
 	PlayerPrefs.SetFloat("scontamination2",PlayerPrefs.GetFloat("contamination"));
 	// Copies string11 to string169 into str11 to str169; load2 checks str11.
 	for(int w=11;w<170;w++){

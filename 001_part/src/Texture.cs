@@ -185,6 +185,10 @@ public class texture : MonoBehaviour
 		{
 			GetComponent<Renderer>().material.mainTexture = ((objects)(object)obj.gameObject.GetComponent(typeof(objects))).texture14;
 		}
+		if (RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 15))
+		{
+			GetComponent<Renderer>().material.mainTexture = ((objects)(object)obj.gameObject.GetComponent(typeof(objects))).texture15;
+		}
 		GameObject marker = null;
 		// A marker is only created while bit is 1. The constructor sets bit to 2, and after
 		// creating a marker bit is set back to 2, so another cube is made only if bit is set to 1
@@ -262,12 +266,12 @@ public class texture : MonoBehaviour
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 0;
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money += 1000;
 					}
-					// Codes 9 and 11 revert to 6 and 10 instead of 0, so the underlying cell type
+					// Codes 9 and 11 revert to 5 and 10 instead of 0, so the underlying cell type
 					// comes back when the plant on it is removed.
 					if (RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 9))
 					{
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).water--;
-						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 6;
+						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 5;
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money += 1500;
 					}
 					if (RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 11))
@@ -279,6 +283,12 @@ public class texture : MonoBehaviour
 					if (RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 14))
 					{
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).clrb--;
+						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 0;
+						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money += 1500;
+					}
+					if (RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 15))
+					{
+						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).clrw--;
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 0;
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money += 1500;
 					}
@@ -306,8 +316,7 @@ public class texture : MonoBehaviour
 					// holds code 5 or 6.
 					if (RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[NorthIndex], 5) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[SouthIndex], 5) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[WestIndex], 5) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[EastIndex], 5) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[NorthIndex], 6) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[SouthIndex], 6) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[WestIndex], 6) || RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[EastIndex], 6))
 					{
-						// With ||, the build goes ahead unless all four neighbours hold code 7.
-						if (!RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[NorthIndex], 7) || !RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[SouthIndex], 7) || !RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[WestIndex], 7) || !RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[EastIndex], 7))
+						if (!RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[NorthIndex], 7) && !RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[SouthIndex], 7) && !RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[WestIndex], 7) && !RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[EastIndex], 7))
 						{
 							((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money -= 35000;
 							((objects)(object)obj.gameObject.GetComponent(typeof(objects))).nuke++;
@@ -351,12 +360,19 @@ public class texture : MonoBehaviour
 						((objects)(object)obj.gameObject.GetComponent(typeof(objects))).comp = 0;
 					}
 				}
-				// Code 14 is built on an empty cell for 2500 and refunded 1500 on demolish.
+				// Codes 14 and 15 are built on an empty cell for 2500 and refunded 1500 on demolish.
 				if (((objects)(object)obj.gameObject.GetComponent(typeof(objects))).comp == 14 && RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 0))
 				{
 					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money -= 2500;
 					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).clrb++;
 					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 14;
+					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).comp = 0;
+				}
+				if (((objects)(object)obj.gameObject.GetComponent(typeof(objects))).comp == 15 && RuntimeServices.EqualityOperator(((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos], 0))
+				{
+					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).money -= 2500;
+					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).clrw++;
+					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).arr[pos] = 15;
 					((objects)(object)obj.gameObject.GetComponent(typeof(objects))).comp = 0;
 				}
 			}
