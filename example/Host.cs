@@ -69,11 +69,13 @@ public partial class Host
 	{
 		var all = GameObject.scene.ToArray();
 		foreach (var o in all.Where(o => o.active))
-			foreach (var c in o.components.ToArray().Where(awoken.Add))
-				Call(c, "Main");
+			foreach (var c in o.components.ToArray())
+				if (awoken.Add(c))
+					Call(c, "Main");
 		foreach (var o in all.Where(o => o.active))
-			foreach (var c in o.components.ToArray().Where(started.Add))
-				Call(c, "Start");
+			foreach (var c in o.components.ToArray())
+				if (started.Add(c))
+					Call(c, "Start");
 		mouseEvent?.Invoke();
 		foreach (var o in all)
 			foreach (var c in o.components.ToArray())

@@ -28,7 +28,7 @@ public partial class Host
 
 	static Texture2D Art(string name) => new Texture2D { name = name };
 
-	void Button(string name, Component on, Action click) => buttons.Add((name, on.gameObject, click));
+	void Button(string name, GameObject on, Action click) => buttons.Add((name, on, click));
 
 	void BuildMenu()
 	{
@@ -51,61 +51,61 @@ public partial class Host
 		{
 			var back = On<backbutton>("back", panel);
 			(back.load2, back.menu, back.save2, back.settings2, back.credits) = (load2, menu, save2, settings2, creditsPanel);
-			Button("back", back, back.backb);
+			Button("back", back.gameObject, back.backb);
 		}
 
 		var start = On<Base>("new", menu);
-		Button("new", start, start.LoadLevel);
+		Button("new", start.gameObject, start.LoadLevel);
 		var resume = On<ResumeOnEscape>("resume", menu);
-		Button("resume", resume, resume.resume);
+		Button("resume", resume.gameObject, resume.resume);
 		var load = On<LoadMenuSwitch>("load", menu);
 		(load.load2, load.menu) = (load2, menu);
-		Button("load", load, load.ShowLoadPanel);
+		Button("load", load.gameObject, load.ShowLoadPanel);
 		var save = On<SavePanelSwitch>("save", menu);
 		(save.save2, save.menu) = (save2, menu);
-		Button("save", save, save.ShowSavePanel);
+		Button("save", save.gameObject, save.ShowSavePanel);
 		var settings = On<SettingsPanelSwitch>("settings", menu);
 		(settings.settings2, settings.menu) = (settings2, menu);
-		Button("settings", settings, settings.settings);
+		Button("settings", settings.gameObject, settings.settings);
 		var quit = On<exit>("exit", menu);
-		Button("exit", quit, quit.ClearDataAndQuit);
+		Button("exit", quit.gameObject, quit.ClearDataAndQuit);
 
 		var saved = save2.AddComponent<GameSaved>();
 		saved.sign = Ui<Text>("saved", save2, false);
 		saved.sign.text = "Mentve!";
 		var save1 = On<SaveSlotOneData>("save1", save2);
-		Button("save1", save1, () => { save1.save1(); saved.ShowSavedMessage(); });
+		Button("save1", save1.gameObject, () => { save1.save1(); saved.ShowSavedMessage(); });
 		var save2Slot = On<SaveSlotTwoData>("save2", save2);
-		Button("save2", save2Slot, () => { save2Slot.save2(); saved.ShowSavedMessage(); });
+		Button("save2", save2Slot.gameObject, () => { save2Slot.save2(); saved.ShowSavedMessage(); });
 		var save3 = On<SaveSlotThreeData>("save3", save2);
-		Button("save3", save3, () => { save3.save3(); saved.ShowSavedMessage(); });
+		Button("save3", save3.gameObject, () => { save3.save3(); saved.ShowSavedMessage(); });
 
 		var deleted = load2.AddComponent<GameDeleted>();
 		deleted.sign = Ui<Text>("deleted", load2, false);
 		deleted.sign.text = "Törölve!";
 		var load1 = On<LoadSlotOneButton>("load1", load2);
-		Button("load1", load1, load1.load1);
+		Button("load1", load1.gameObject, load1.load1);
 		var load2Slot = On<LoadSlotTwoButton>("load2", load2);
-		Button("load2", load2Slot, load2Slot.load2);
+		Button("load2", load2Slot.gameObject, load2Slot.load2);
 		var load3 = On<LoadSlotThreeButton>("load3", load2);
-		Button("load3", load3, load3.load3);
+		Button("load3", load3.gameObject, load3.load3);
 		var delete1 = On<DeleteSlotOneData>("delete1", load2);
-		Button("delete1", delete1, () => { delete1.ClearSlotOneKeys(); deleted.ShowDeletedMessage(); });
+		Button("delete1", delete1.gameObject, () => { delete1.ClearSlotOneKeys(); deleted.ShowDeletedMessage(); });
 		var delete2 = On<DeleteSlotTwoData>("delete2", load2);
-		Button("delete2", delete2, () => { delete2.ClearSlotTwoKeys(); deleted.ShowDeletedMessage(); });
+		Button("delete2", delete2.gameObject, () => { delete2.ClearSlotTwoKeys(); deleted.ShowDeletedMessage(); });
 		var delete3 = On<DeleteSlotThreeData>("delete3", load2);
-		Button("delete3", delete3, () => { delete3.ClearSlotThreeKeys(); deleted.ShowDeletedMessage(); });
+		Button("delete3", delete3.gameObject, () => { delete3.ClearSlotThreeKeys(); deleted.ShowDeletedMessage(); });
 
 		var toggles = settings2.AddComponent<toggle_all2>();
 		toggles.mark1 = Ui<Image>("mark1", settings2);
 		toggles.mark2 = Ui<Image>("mark2", settings2);
 		toggles.mark3 = Ui<Image>("mark3", settings2);
-		Button("tooltip", Make("tooltip", settings2).transform, toggles.tooltip);
-		Button("inforight", Make("inforight", settings2).transform, toggles.inforight);
-		Button("clear", Make("clear", settings2).transform, toggles.clear);
+		Button("tooltip", Make("tooltip", settings2), toggles.tooltip);
+		Button("inforight", Make("inforight", settings2), toggles.inforight);
+		Button("clear", Make("clear", settings2), toggles.clear);
 		var credit = On<credits>("credits", settings2);
 		(credit.settings2, credit.CreditsPanel, credit.load2, credit.save2) = (settings2, creditsPanel, load2, save2);
-		Button("credits", credit, credit.CREDIT);
+		Button("credits", credit.gameObject, credit.CREDIT);
 	}
 
 	void BuildGame()
@@ -140,8 +140,8 @@ public partial class Host
 		var slider = canvas.AddComponent<panel>();
 		slider.SlidingPanel = Ui<Image>("SlidingPanel", null, false, 497f, -225f);
 		slider.openbut = Make("open");
-		Button("open", slider.openbut.transform, slider.Openpanel);
-		Button("close", Make("close", slider.SlidingPanel.gameObject).transform, slider.Closepanel);
+		Button("open", slider.openbut, slider.Openpanel);
+		Button("close", Make("close", slider.SlidingPanel.gameObject), slider.Closepanel);
 		game.sign = Ui<Image>("sign", slider.SlidingPanel.gameObject);
 
 		var shop = slider.SlidingPanel.gameObject.AddComponent<buttons>();
@@ -163,9 +163,9 @@ public partial class Host
 			var choice = choices[i];
 			var slot = Ui<Image>("Slot" + (i + 1), slider.SlidingPanel.gameObject, true, -60f, 155f - 60f * i);
 			typeof(signpos).GetField("Slot" + (i + 1)).SetValue(signs, slot);
-			Button(choice.name, slot, () => { choice.buy(); game.sign.gameObject.SetActive(true); });
+			Button(choice.name, slot.gameObject, () => { choice.buy(); game.sign.gameObject.SetActive(true); });
 			if (choice.hover != null)
-				Button(choice.name == "demolish" ? "info-buldozer" : "info-" + choice.name, slot, choice.hover);
+				Button(choice.name == "demolish" ? "info-buldozer" : "info-" + choice.name, slot.gameObject, choice.hover);
 		}
 
 		var facts = canvas.AddComponent<wiki_all>();
@@ -173,7 +173,7 @@ public partial class Host
 		facts.wiki = Ui<Text>("wiki", facts.PopupText.gameObject);
 		foreach (var (name, show) in new (string, Action)[] { ("wind", facts.ShowWindFact), ("nuke", facts.ShowNukeFact), ("coal", facts.ShowCoalFact),
 			("sun", facts.ShowSunFact), ("water", facts.water), ("energy", facts.energy), ("hide", facts.byebye) })
-			Button("wiki-" + name, Make("wiki-" + name, canvas).transform, show);
+			Button("wiki-" + name, Make("wiki-" + name, canvas), show);
 
 		var god = GameObject.CreatePrimitive(PrimitiveType.Cube).AddComponent<godmode>();
 		(god.gameObject.name, god.obj) = ("godmode", state);

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
@@ -76,7 +77,7 @@ namespace UnityEngine
 						foreach (var line in File.ReadAllLines(path))
 						{
 							var parts = line.Split('\t');
-							string text = parts[2].Replace("\\n", "\n").Replace("\\t", "\t").Replace("\\\\", "\\");
+							string text = Regex.Unescape(parts[2]);
 							values[parts[1]] = parts[0] == "int" ? int.Parse(text, CultureInfo.InvariantCulture)
 								: parts[0] == "float" ? float.Parse(text, CultureInfo.InvariantCulture) : text;
 						}
@@ -106,7 +107,7 @@ namespace UnityEngine
 		public static void Save()
 		{
 			File.WriteAllLines(path, Values.Select(pair => (pair.Value is int ? "int" : pair.Value is float ? "float" : "string") + "\t" + pair.Key + "\t"
-				+ Convert.ToString(pair.Value, CultureInfo.InvariantCulture).Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n")));
+				+ Regex.Escape(Convert.ToString(pair.Value, CultureInfo.InvariantCulture))));
 		}
 	}
 }
