@@ -63,9 +63,9 @@ public partial class Host
 
 	/// <summary>
 	/// One frame: Main once for objects that became active, Start once before the first Update,
-	/// then the mouse event, then Update on active objects. A level asked for is loaded at its end.
+	/// then OnMouseDown on the clicked object, then Update on active objects. A level asked for is loaded at its end.
 	/// </summary>
-	public void Frame(Action mouseEvent = null)
+	public void Frame(Component clicked = null)
 	{
 		var all = GameObject.scene.ToArray();
 		foreach (var o in all.Where(o => o.active))
@@ -76,7 +76,8 @@ public partial class Host
 			foreach (var c in o.components.ToArray())
 				if (started.Add(c))
 					Call(c, "Start");
-		mouseEvent?.Invoke();
+		if (clicked != null)
+			Call(clicked, "OnMouseDown");
 		foreach (var o in all)
 			foreach (var c in o.components.ToArray())
 				if (o.active && started.Contains(c))
@@ -136,7 +137,7 @@ public partial class Host
 				else
 				{
 					Press(0);
-					Frame(tile.OnMouseDown);
+					Frame(tile);
 				}
 				break;
 			case "rclick" when words.Length == 1:
@@ -145,7 +146,7 @@ public partial class Host
 				break;
 			case "rclick" when words.Length == 2 && words[1] == "godmode" && Get<godmode>() != null:
 				Press(1);
-				Frame(Get<godmode>().OnMouseDown);
+				Frame(Get<godmode>());
 				break;
 			case "drag" when words.Length == 3:
 				var centre = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
