@@ -22,6 +22,7 @@ public partial class Host
 	readonly TextWriter output;
 	readonly HashSet<Component> awoken = new HashSet<Component>();
 	readonly HashSet<Component> started = new HashSet<Component>();
+	static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 	readonly List<(string name, GameObject button, Action click)> buttons = new List<(string, GameObject, Action)>();
 	public readonly Dictionary<(int x, int z), texture> tiles = new Dictionary<(int, int), texture>();
 	public string scene;
@@ -98,7 +99,9 @@ public partial class Host
 	{
 		try
 		{
-			c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes)?.Invoke(c, null);
+			if (!methods.TryGetValue((c.GetType(), method), out var found))
+				methods[(c.GetType(), method)] = found = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes);
+			found?.Invoke(c, null);
 		}
 		catch (TargetInvocationException e)
 		{
@@ -132,7 +135,7 @@ public partial class Host
 				Frame();
 				break;
 			case "click" when words.Length == 3:
-				if (!tiles.TryGetValue((Number(words[1]), Number(words[2])), out var tile))
+				if (!TileAt(words, out var tile))
 					output.WriteLine($"no tile {words[1]} {words[2]} in {scene}");
 				else
 				{
@@ -169,12 +172,12 @@ public partial class Host
 				foreach (var key in words.Skip(1))
 					output.WriteLine($"{key} = {Pref(key)}");
 				break;
-			case "confirm" when words.Length == 3 && tiles.ContainsKey((Number(words[1]), Number(words[2]))):
-				tiles[(Number(words[1]), Number(words[2]))].Confirm();
+			case "confirm" when words.Length == 3 && TileAt(words, out var upgraded):
+				upgraded.Confirm();
 				Frame();
 				break;
-			case "cancel" when words.Length == 3 && tiles.ContainsKey((Number(words[1]), Number(words[2]))):
-				tiles[(Number(words[1]), Number(words[2]))].Cancel();
+			case "cancel" when words.Length == 3 && TileAt(words, out var kept):
+				kept.Cancel();
 				Frame();
 				break;
 			case "quit" when words.Length == 1:
@@ -185,6 +188,9 @@ public partial class Host
 				break;
 		}
 	}
+
+	/// <summary>The tile whose PosX and PosZ the command's second and third words give.</summary>
+	bool TileAt(string[] words, out texture tile) => tiles.TryGetValue((Number(words[1]), Number(words[2])), out tile);
 
 	static int Number(string word) => int.TryParse(word, NumberStyles.Integer, CultureInfo.InvariantCulture, out int n) ? n : int.MinValue;
 
