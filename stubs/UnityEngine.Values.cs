@@ -59,7 +59,10 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random source = new System.Random();
+		static System.Random source = new System.Random();
+
+		/// <summary>The same seed gives the same draws.</summary>
+		public static void InitState(int seed) => source = new System.Random(seed);
 
 		/// <summary>The upper bound is excluded.</summary>
 		public static int Range(int min, int max) => min < max ? source.Next(min, max) : min;

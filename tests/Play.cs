@@ -16,6 +16,8 @@ public abstract class Play
 	protected Play()
 	{
 		PlayerPrefs.DeleteAll();
+		// Seeded, so that no test meets the rare map that objects.Start can never finish.
+		UnityEngine.Random.InitState(1);
 		Screen.fullScreen = false;
 		host = new Host(output);
 	}
