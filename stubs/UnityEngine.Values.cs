@@ -1,5 +1,6 @@
 // Stand-in for Unity's value types and maths helpers (UnityEngine), not the engine: only the members
-// that the game's scripts and the example host call.
+// that the game's scripts and the example host call, and Random.InitState, with which the tests
+// seed the draws.
 using System;
 
 namespace UnityEngine
