@@ -64,7 +64,8 @@ public partial class Host
 
 	/// <summary>
 	/// One frame: Main once for objects that became active, Start once before the first Update,
-	/// then OnMouseDown on the clicked object, then Update on active objects. A level asked for is loaded at its end.
+	/// then OnMouseOver on the object under the cursor and OnMouseDown on it when the left button
+	/// went down, then Update on active objects. A level asked for is loaded at its end.
 	/// </summary>
 	public void Frame(Component clicked = null)
 	{
@@ -78,6 +79,8 @@ public partial class Host
 				if (started.Add(c))
 					Call(c, "Start");
 		if (clicked != null)
+			Call(clicked, "OnMouseOver");
+		if (clicked != null && Input.buttonsDown[0])
 			Call(clicked, "OnMouseDown");
 		foreach (var o in all)
 			foreach (var c in o.components.ToArray())

@@ -122,7 +122,14 @@ public class BuildTests : Play
 	{
 		Run("cancel 3 3");
 		Assert.Equal(1, host.tiles[(3, 3)].Level);
-		Run("confirm 3 3", "confirm 3 3", "confirm 3 3", "confirm 3 3");
+		// With bit 1 a marker cube is made; clearing Ready on a later frame textures it by level.
+		Set(3, 3, 1);
+		host.tiles[(3, 3)].bit = 1;
+		Run("confirm 3 3");
+		host.tiles[(3, 3)].Ready = 0;
+		Run("wait 0.02");
+		Assert.Equal("two", host.Find("Cube").GetComponent<Renderer>().material.mainTexture.name);
+		Run("confirm 3 3", "confirm 3 3", "confirm 3 3");
 		Assert.Equal(4, host.tiles[(3, 3)].Level);
 	}
 

@@ -35,6 +35,9 @@ public class texture : MonoBehaviour
 
 	public int Level;
 
+	/// <summary>The marker cube, kept so that a later Ready reset textures the same cube.</summary>
+	GameObject marker;
+
 	/// <summary>
 	/// bit starts at 2, so Update makes no marker until bit is set to 1. Ready starts at 1, so no
 	/// marker texture is applied until Ready is cleared.
@@ -189,7 +192,6 @@ public class texture : MonoBehaviour
 		{
 			GetComponent<Renderer>().material.mainTexture = ((objects)(object)obj.gameObject.GetComponent(typeof(objects))).texture15;
 		}
-		GameObject marker = null;
 		// A marker is only created while bit is 1. The constructor sets bit to 2, and after
 		// creating a marker bit is set back to 2, so another cube is made only if bit is set to 1
 		// again.

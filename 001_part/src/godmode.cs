@@ -8,10 +8,10 @@ public class godmode
 {
 	public GameObject obj;
 	/// <summary>
-	/// OnMouseDown fires for the click on this collider. Money is added only if the right button
-	/// went down in that same frame.
+	/// OnMouseOver runs each frame the cursor is over this collider. Money is added only if the
+	/// right button went down in that same frame.
 	/// </summary>
-	public virtual void OnMouseDown()
+	public virtual void OnMouseOver()
 	{
 		if (Input.GetMouseButtonDown(1))
 			((objects) obj.gameObject.GetComponent(typeof(objects))).money = ((objects) obj.gameObject.GetComponent(typeof(objects))).money + 10000;
