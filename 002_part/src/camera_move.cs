@@ -3,8 +3,8 @@ using UnityEngine;
 public partial class camera_move : MonoBehaviour {
 	
 	/// <summary>
-	/// Screen position of the cursor when the left button went down; each drag frame measures from
-	/// it.
+	/// Screen position of the cursor when the left button went down or the close view came back;
+	/// each drag frame measures from it.
 	/// </summary>
 	Vector3 hit_position = Vector3.zero;
 	Vector3 current_position = Vector3.zero;
@@ -23,8 +23,8 @@ public partial class camera_move : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0)) { 
 			hit_position = Input.mousePosition;
-			// Camera position is captured once at press so the drag offset applies to a fixed
-			// origin and does not accumulate frame to frame.
+			// Camera position is captured at press (and when the close view comes back) so the drag
+			// offset applies to a fixed origin and does not accumulate frame to frame.
 			camera_position = transform.position;
 		}
 		if (Input.GetMouseButton(0)){
@@ -86,6 +86,9 @@ public partial class camera_move : MonoBehaviour {
 			
 				mainCamera.orthographicSize = 1.5f;
 				transform.position = new Vector3(mx,10,mz);
+				// A drag held through the toggle goes on from the restored view.
+				camera_position = transform.position;
+				hit_position = Input.mousePosition;
 				bit =0;
 				PlayerPrefs.SetInt("zoomed",0);
 			}
