@@ -79,9 +79,11 @@ public partial class Host
 				if (started.Add(c))
 					Call(c, "Start");
 		if (clicked != null)
+		{
 			Call(clicked, "OnMouseOver");
-		if (clicked != null && Input.buttonsDown[0])
-			Call(clicked, "OnMouseDown");
+			if (Input.buttonsDown[0])
+				Call(clicked, "OnMouseDown");
+		}
 		foreach (var o in all)
 			foreach (var c in o.components.ToArray())
 				if (o.active && started.Contains(c))
