@@ -115,9 +115,7 @@ public class objects : MonoBehaviour
 		PlayerPrefs.SetInt("clrw",clrw);
 		PlayerPrefs.SetFloat("contamination",contamination);
 		{
-			var _96_35 = 11;
-			var _96_40 = 170;
-			for (var q = _96_35; q < _96_40; q++)
+			for (var q = 11; q < 170; q++)
 			{
 				string1 = ("string" + q);
 				PlayerPrefs.SetInt(string1,Boo.Lang.Runtime.RuntimeServices.UnboxInt32(arr[q]));
@@ -143,9 +141,7 @@ public class objects : MonoBehaviour
 		if (PlayerPrefs.GetInt("start") == 0)
 		{
 			{
-				var _112_37 = 1;
-				var _112_42 = 180;
-				for (var q = _112_37; q < _112_42; q++)
+				for (var q = 1; q < 180; q++)
 				{
 					arr[q] = 0;
 				}
@@ -177,11 +173,9 @@ public class objects : MonoBehaviour
 			// Random.Range with ints excludes the max, so r is 11..168. Cell 169 is never picked.
 			r = UnityEngine.Random.Range(11,169);
 			{
-				var _142_29 = 0;
-				var _142_34 = s;
 				// Each pass retries by decrementing its counter until it has placed s items. If no
 				// valid cell is left, the loop never ends.
-				for (var t = _142_29; t < _142_34; t++)
+				for (var t = 0; t < s; t++)
 				{
 					r = UnityEngine.Random.Range(11,169);
 					// Indices ending in 0 are skipped, so column 0 of each row of ten is never
@@ -205,9 +199,7 @@ public class objects : MonoBehaviour
 			}
 			r = UnityEngine.Random.Range(11,169);
 			{
-				var _148_29 = 0;
-				var _148_34 = 2;
-				for (var u = _148_29; u < _148_34; u++)
+				for (var u = 0; u < 2; u++)
 				{
 					// A 3x3 block with r as its bottom-right corner. r % 10 > 4 keeps r-2 in the
 					// same row, and r >= 43 keeps r-22 >= 21. Example: r = 57 covers 35..37,
@@ -240,9 +232,7 @@ public class objects : MonoBehaviour
 			}
 			r = UnityEngine.Random.Range(11,169);
 			{
-				var _160_29 = 0;
-				var _160_34 = 2;
-				for (var v = _160_29; v < _160_34; v++)
+				for (var v = 0; v < 2; v++)
 				{
 					// A 2x2 block with r as its bottom-right corner. r >= 32 keeps r-11 >= 21.
 					r = UnityEngine.Random.Range(32,169);
@@ -270,9 +260,7 @@ public class objects : MonoBehaviour
 			s = UnityEngine.Random.Range(1,3);
 			r = UnityEngine.Random.Range(11,169);
 			{
-				var _171_29 = 0;
-				var _171_34 = s;
-				for (var aa = _171_29; aa < _171_34; aa++)
+				for (var aa = 0; aa < s; aa++)
 				{
 					// Only 1 or 2 nukes are placed. The four neighbours are r±10 and r±1, so r
 					// must stay in 11..168 for r+10 to stay within the 1..179 range Start clears.
@@ -325,9 +313,7 @@ public class objects : MonoBehaviour
 			s = UnityEngine.Random.Range(8,15);
 			r = UnityEngine.Random.Range(11,169);
 			{
-				var _205_29 = 0;
-				var _205_34 = s;
-				for (var ab = _205_29; ab < _205_34; ab++)
+				for (var ab = 0; ab < s; ab++)
 				{
 					r = UnityEngine.Random.Range(11,169);
 					if (r % 10 != 0)
@@ -353,9 +339,7 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 1)
 		{
 			{
-				var _230_33 = 11;
-				var _230_38 = 170;
-				for (var ac = _230_33; ac < _230_38; ac++)
+				for (var ac = 11; ac < 170; ac++)
 				{
 					string1 = ("string" + ac);
 					arr[ac] = PlayerPrefs.GetInt(string1);
@@ -378,9 +362,7 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 2)
 		{
 			{
-				var _232_33 = 11;
-				var _232_38 = 170;
-				for (var ad = _232_33; ad < _232_38; ad++)
+				for (var ad = 11; ad < 170; ad++)
 				{
 					string2 = ("st" + ad);
 					arr[ad] = PlayerPrefs.GetInt(string2);
@@ -403,9 +385,7 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 3)
 		{
 			{
-				var _234_33 = 11;
-				var _234_38 = 170;
-				for (var ae = _234_33; ae < _234_38; ae++)
+				for (var ae = 11; ae < 170; ae++)
 				{
 					string3 = ("str" + ae);
 					arr[ae] = PlayerPrefs.GetInt(string3);
@@ -428,9 +408,7 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 4)
 		{
 			{
-				var _236_33 = 11;
-				var _236_38 = 170;
-				for (var af = _236_33; af < _236_38; af++)
+				for (var af = 11; af < 170; af++)
 				{
 					string4 = ("stri" + af);
 					arr[af] = PlayerPrefs.GetInt(string4);
