@@ -256,7 +256,7 @@ public class objects : MonoBehaviour
 					}
 				}
 			}
-			object w,x,y,z;
+			int north,south,west,east;
 			s = UnityEngine.Random.Range(1,3);
 			r = UnityEngine.Random.Range(11,169);
 			{
@@ -267,15 +267,15 @@ public class objects : MonoBehaviour
 					r = UnityEngine.Random.Range(11,169);
 					if (r % 10 != 0)
 					{
-						w = r - 10;
-						x = r + 10;
-						y = r - 1;
-						z = r + 1;
-						if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[r],0) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(w)],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(w)],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(w)],22) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(x)],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(x)],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(x)],22) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(y)],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(y)],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(y)],22) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(z)],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(z)],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(z)],22))
+						north = r - 10;
+						south = r + 10;
+						west = r - 1;
+						east = r + 1;
+						if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[r],0) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[north],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[north],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[north],22) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[south],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[south],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[south],22) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[west],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[west],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[west],22) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[east],7) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[east],12) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[east],22))
 						{
 							// The cell needs at least one neighbour of type 5 or 6. The listed r
 							// values are always rejected, and the loop retries.
-							if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(w)],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(x)],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(y)],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(z)],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(w)],6) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(x)],6) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(y)],6) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(z)],6))
+							if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[north],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[south],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[west],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[east],5) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[north],6) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[south],6) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[west],6) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arr[east],6))
 							{
 								switch (r)
 								{
