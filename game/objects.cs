@@ -175,7 +175,7 @@ public class objects : MonoBehaviour
 			{
 				// Each pass retries by decrementing its counter until it has placed s items. If no
 				// valid cell is left, the loop never ends.
-				for (var t = 0; t < s; t++)
+				for (var placed = 0; placed < s; placed++)
 				{
 					r = UnityEngine.Random.Range(11,169);
 					// Indices ending in 0 are skipped, so column 0 of each row of ten is never
@@ -188,18 +188,18 @@ public class objects : MonoBehaviour
 						}
 						else
 						{
-							t--;
+							placed--;
 						}
 					}
 					else
 					{
-						t--;
+						placed--;
 					}
 				}
 			}
 			r = UnityEngine.Random.Range(11,169);
 			{
-				for (var u = 0; u < 2; u++)
+				for (var placed = 0; placed < 2; placed++)
 				{
 					// A 3x3 block with r as its bottom-right corner. r % 10 > 4 keeps r-2 in the
 					// same row, and r >= 43 keeps r-22 >= 21. Example: r = 57 covers 35..37,
@@ -221,18 +221,18 @@ public class objects : MonoBehaviour
 						}
 						else
 						{
-							u--;
+							placed--;
 						}
 					}
 					else
 					{
-						u--;
+						placed--;
 					}
 				}
 			}
 			r = UnityEngine.Random.Range(11,169);
 			{
-				for (var v = 0; v < 2; v++)
+				for (var placed = 0; placed < 2; placed++)
 				{
 					// A 2x2 block with r as its bottom-right corner. r >= 32 keeps r-11 >= 21.
 					r = UnityEngine.Random.Range(32,169);
@@ -247,12 +247,12 @@ public class objects : MonoBehaviour
 						}
 						else
 						{
-							v--;
+							placed--;
 						}
 					}
 					else
 					{
-						v--;
+						placed--;
 					}
 				}
 			}
@@ -260,7 +260,7 @@ public class objects : MonoBehaviour
 			s = UnityEngine.Random.Range(1,3);
 			r = UnityEngine.Random.Range(11,169);
 			{
-				for (var aa = 0; aa < s; aa++)
+				for (var placed = 0; placed < s; placed++)
 				{
 					// Only 1 or 2 nukes are placed. The four neighbours are r±10 and r±1, so r
 					// must stay in 11..168 for r+10 to stay within the 1..179 range Start clears.
@@ -285,7 +285,7 @@ public class objects : MonoBehaviour
 									case 79:
 									case 99:
 									case 164:
-										aa--;
+										placed--;
 										break;
 									default:
 										arr[r] = 2;
@@ -295,17 +295,17 @@ public class objects : MonoBehaviour
 							}
 							else
 							{
-								aa--;
+								placed--;
 							}
 						}
 						else
 						{
-							aa--;
+							placed--;
 						}
 					}
 					else
 					{
-						aa--;
+						placed--;
 					}
 				}
 			}
@@ -313,7 +313,7 @@ public class objects : MonoBehaviour
 			s = UnityEngine.Random.Range(8,15);
 			r = UnityEngine.Random.Range(11,169);
 			{
-				for (var ab = 0; ab < s; ab++)
+				for (var placed = 0; placed < s; placed++)
 				{
 					r = UnityEngine.Random.Range(11,169);
 					if (r % 10 != 0)
@@ -325,12 +325,12 @@ public class objects : MonoBehaviour
 						}
 						else
 						{
-							ab--;
+							placed--;
 						}
 					}
 					else
 					{
-						ab--;
+						placed--;
 					}
 				}
 			}
@@ -339,10 +339,10 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 1)
 		{
 			{
-				for (var ac = 11; ac < 170; ac++)
+				for (var q = 11; q < 170; q++)
 				{
-					string1 = ("string" + ac);
-					arr[ac] = PlayerPrefs.GetInt(string1);
+					string1 = ("string" + q);
+					arr[q] = PlayerPrefs.GetInt(string1);
 				}
 			}
 			money = PlayerPrefs.GetInt("money");
@@ -362,10 +362,10 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 2)
 		{
 			{
-				for (var ad = 11; ad < 170; ad++)
+				for (var q = 11; q < 170; q++)
 				{
-					string2 = ("st" + ad);
-					arr[ad] = PlayerPrefs.GetInt(string2);
+					string2 = ("st" + q);
+					arr[q] = PlayerPrefs.GetInt(string2);
 				}
 			}
 			money = PlayerPrefs.GetInt("smoney");
@@ -385,10 +385,10 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 3)
 		{
 			{
-				for (var ae = 11; ae < 170; ae++)
+				for (var q = 11; q < 170; q++)
 				{
-					string3 = ("str" + ae);
-					arr[ae] = PlayerPrefs.GetInt(string3);
+					string3 = ("str" + q);
+					arr[q] = PlayerPrefs.GetInt(string3);
 				}
 			}
 			money = PlayerPrefs.GetInt("smoney2");
@@ -408,10 +408,10 @@ public class objects : MonoBehaviour
 		else if (PlayerPrefs.GetInt("start") == 4)
 		{
 			{
-				for (var af = 11; af < 170; af++)
+				for (var q = 11; q < 170; q++)
 				{
-					string4 = ("stri" + af);
-					arr[af] = PlayerPrefs.GetInt(string4);
+					string4 = ("stri" + q);
+					arr[q] = PlayerPrefs.GetInt(string4);
 				}
 			}
 			money = PlayerPrefs.GetInt("smoney3");
