@@ -33,8 +33,8 @@ public class TutorialGuide
 		((objects) obj.gameObject.GetComponent(typeof(objects))).bit = 1;
 		if (stage == 0)
 		{
-			((Component) arrow3).gameObject.active = true;
-			((Component) TabStage0).gameObject.active = true;
+			arrow3.gameObject.active = true;
+			TabStage0.gameObject.active = true;
 			// Each left click advances exactly one stage. Each stage hides the previous arrow and
 			// tab and shows its own.
 			if (Input.GetMouseButtonDown(0))
@@ -44,10 +44,10 @@ public class TutorialGuide
 		{
 			if (stage == 1)
 			{
-				((Component) arrow3).gameObject.active = false;
-				((Component) TabStage0).gameObject.active = false;
-				((Component) arrow2).gameObject.active = true;
-				((Component) TabStage1).gameObject.active = true;
+				arrow3.gameObject.active = false;
+				TabStage0.gameObject.active = false;
+				arrow2.gameObject.active = true;
+				TabStage1.gameObject.active = true;
 				if (Input.GetMouseButtonDown(0))
 					stage = 2;
 			}
@@ -55,12 +55,12 @@ public class TutorialGuide
 			{
 				if (stage == 2)
 				{
-					((Component) arrow2).gameObject.active = false;
-					((Component) TabStage1).gameObject.active = false;
-					((Component) arrow1).gameObject.active = true;
-					((Component) TabStage2).gameObject.active = true;
-					((Component) Camera.main).transform.position = new Vector3((float) (NukeX - 2), ((float) (10)), (float) (NukeZ - 1));
-					((Graphic) arrow1).rectTransform.anchoredPosition = new Vector2((float) (NukeX - 1), (float) NukeZ);
+					arrow2.gameObject.active = false;
+					TabStage1.gameObject.active = false;
+					arrow1.gameObject.active = true;
+					TabStage2.gameObject.active = true;
+					Camera.main.transform.position = new Vector3(NukeX - 2, 10f, NukeZ - 1);
+					arrow1.rectTransform.anchoredPosition = new Vector2(NukeX - 1, NukeZ);
 					if (Input.GetMouseButtonDown(0))
 						stage = 3;
 				}

@@ -17,11 +17,11 @@ public class info_all
 	{
 		if (!((timeLimit <= 1f)))
 		{
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			timeLimit -= Time.deltaTime;
 		}
 		else
-			((Component) Tooltip).gameObject.active = false;
+			Tooltip.gameObject.active = false;
 	}
 	
 	public virtual void ShowWindInfo()
@@ -33,9 +33,9 @@ public class info_all
 			// Resets the timer before each show. Hovering another button restarts the countdown at
 			// the new position.
 			timeLimit = 0f;
-			((Graphic) Tooltip).rectTransform.anchoredPosition = new Vector2(((float) (194)), ((float) (155)));
+			Tooltip.rectTransform.anchoredPosition = new Vector2(194f, 155f);
 			info.text = PlayerPrefs.GetString("wind_info");
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			if (!((timeLimit >= 1f)))
 				timeLimit = 2.5f;
 			else
@@ -48,9 +48,9 @@ public class info_all
 		if (PlayerPrefs.GetInt("tooltipswitch") == 1 && PlayerPrefs.GetInt("inforightswitch") == 1)
 		{
 			timeLimit = 0f;
-			((Graphic) Tooltip).rectTransform.anchoredPosition = new Vector2(((float) (194)), ((float) (95)));
+			Tooltip.rectTransform.anchoredPosition = new Vector2(194f, 95f);
 			info.text = PlayerPrefs.GetString("nuke_info");
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			if (!((timeLimit >= 1f)))
 				timeLimit = 4f;
 			else
@@ -63,9 +63,9 @@ public class info_all
 		if (PlayerPrefs.GetInt("tooltipswitch") == 1 && PlayerPrefs.GetInt("inforightswitch") == 1)
 		{
 			timeLimit = 0f;
-			((Graphic) Tooltip).rectTransform.anchoredPosition = new Vector2(((float) (194)), ((float) (35)));
+			Tooltip.rectTransform.anchoredPosition = new Vector2(194f, 35f);
 			info.text = PlayerPrefs.GetString("coal_info");
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			if (!((timeLimit >= 1f)))
 				timeLimit = 4f;
 			else
@@ -78,9 +78,9 @@ public class info_all
 		if (PlayerPrefs.GetInt("tooltipswitch") == 1 && PlayerPrefs.GetInt("inforightswitch") == 1)
 		{
 			timeLimit = 0f;
-			((Graphic) Tooltip).rectTransform.anchoredPosition = new Vector2(((float) (194)), ((float) (-20)));
+			Tooltip.rectTransform.anchoredPosition = new Vector2(194f, -20f);
 			info.text = PlayerPrefs.GetString("sun_info");
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			if (!((timeLimit >= 1f)))
 				timeLimit = 2.5f;
 			else
@@ -93,9 +93,9 @@ public class info_all
 		if (PlayerPrefs.GetInt("tooltipswitch") == 1 && PlayerPrefs.GetInt("inforightswitch") == 1)
 		{
 			timeLimit = 0f;
-			((Graphic) Tooltip).rectTransform.anchoredPosition = new Vector2(((float) (194)), ((float) (-81)));
+			Tooltip.rectTransform.anchoredPosition = new Vector2(194f, -81f);
 			info.text = PlayerPrefs.GetString("water_info");
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			if (!((timeLimit >= 1f)))
 				timeLimit = 2.5f;
 			else
@@ -108,9 +108,9 @@ public class info_all
 		if (PlayerPrefs.GetInt("tooltipswitch") == 1 && PlayerPrefs.GetInt("inforightswitch") == 1)
 		{
 			timeLimit = 0f;
-			((Graphic) Tooltip).rectTransform.anchoredPosition = new Vector2(((float) (194)), ((float) (-141)));
+			Tooltip.rectTransform.anchoredPosition = new Vector2(194f, -141f);
 			info.text = PlayerPrefs.GetString("buldozer_info");
-			((Component) Tooltip).gameObject.active = true;
+			Tooltip.gameObject.active = true;
 			if (!((timeLimit >= 1f)))
 				timeLimit = 2.5f;
 			else
