@@ -473,7 +473,7 @@ public class objects : MonoBehaviour
 			mText.rectTransform.anchoredPosition = new Vector2(-16f,160f);
 			// A lerp factor above 1 clamps to 1, so this snaps the colour to clear. The same holds
 			// for the 10000 factors below.
-			mText.color = Color.Lerp(mText.color,Color.clear,(float)100);
+			mText.color = Color.Lerp(mText.color,Color.clear,100f);
 		}
 		if (!(money >= 0))
 		{
@@ -484,11 +484,11 @@ public class objects : MonoBehaviour
 		// set by an earlier one.
 		if (!(contamination < 30))
 		{
-			contamination2.color = Color.Lerp(mText.color,Color.white,(float)10000);
+			contamination2.color = Color.Lerp(mText.color,Color.white,10000f);
 		}
 		if (!(contamination < 75))
 		{
-			contamination2.color = Color.Lerp(mText.color,Color.red,(float)10000);
+			contamination2.color = Color.Lerp(mText.color,Color.red,10000f);
 		}
 		if (!(contamination < 100))
 		{
@@ -541,11 +541,11 @@ public class objects : MonoBehaviour
 			mText.text = (string.Empty + currentmoney);
 			if (currentmoney < 0)
 			{
-				mText.color = Color.Lerp(mText.color,Color.red,(float)10000);
+				mText.color = Color.Lerp(mText.color,Color.red,10000f);
 			}
 			else
 			{
-				mText.color = Color.Lerp(mText.color,Color.green,(float)10000);
+				mText.color = Color.Lerp(mText.color,Color.green,10000f);
 			}
 			bit2 = 1;
 			timeLimit3 = 4f;
