@@ -17,8 +17,7 @@ public GameObject credits;
 	/// main menu.
 	/// </summary>
 	public void backb () {
-	bool spoiler=true;
-	if(credits.gameObject.active==spoiler){
+	if(credits.gameObject.active){
 	settings2.gameObject.active=true;
 	credits.gameObject.active=false;
 	}
